@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Loading : MonoBehaviour {
+	private string currentLevel;
+	
+	void Start () {
+		currentLevel = PlayerPrefs.GetString ("LoadingLevel");
+		// LoadingLevel must already hold a valid scene name when this scene starts.
+		Application.LoadLevel (currentLevel);
+	}
+}
