@@ -6,6 +6,7 @@ public class Loading : MonoBehaviour {
 	void Start () {
 		currentLevel = PlayerPrefs.GetString ("LoadingLevel");
 		// LoadingLevel must already hold a valid scene name when this scene starts.
+		LoadingRo.canRotate = true;
 		Application.LoadLevel (currentLevel);
 	}
 }
