@@ -64,13 +64,10 @@ public static class Commands
                 Frame();
                 break;
             case "key":
+                Engine.keysHeld.UnionWith(keys.Select(k => k.Value));
+                Engine.keysPressed.UnionWith(Engine.keysHeld);
                 for (int i = 0; i < frames; i++)
-                {
-                    Engine.keysHeld.UnionWith(keys.Select(k => k.Value));
-                    if (i == 0)
-                        Engine.keysPressed.UnionWith(Engine.keysHeld);
                     Frame();
-                }
                 Engine.keysHeld.Clear();
                 break;
             case "wait":
