@@ -47,10 +47,7 @@ namespace UnityEngine
         public static void Reset()
         {
             scenes.Clear();
-            objects = new List<GameObject>();
-            doomed.Clear();
-            routines.Clear();
-            touching.Clear();
+            DropScene();
             log.Clear();
             ClearFrameInput();
             keysHeld.Clear();
@@ -93,10 +90,7 @@ namespace UnityEngine
         /// <summary>Drops the current scene and creates the one at this index now.</summary>
         public static void Load(int index)
         {
-            objects = new List<GameObject>();
-            doomed.Clear();
-            routines.Clear();
-            touching.Clear();
+            DropScene();
             pendingLoad = -1;
             sceneIndex = index;
             sceneName = scenes[index].name;
@@ -104,17 +98,25 @@ namespace UnityEngine
             scenes[index].build();
         }
 
+        static void DropScene()
+        {
+            objects = new List<GameObject>();
+            doomed.Clear();
+            routines.Clear();
+            touching.Clear();
+        }
+
         /// <summary>Runs one frame of Time.deltaTime. Returns whether it loaded a scene.</summary>
         public static bool Frame()
         {
             frames++;
-            var live = objects.Where(o => o.activeInHierarchy).ToList();
-            foreach (var behaviour in live.SelectMany(Behaviours).Where(b => !b.started).ToList())
+            var live = objects.Where(o => o.activeInHierarchy).SelectMany(Behaviours).ToList();
+            foreach (var behaviour in live.Where(b => !b.started))
             {
                 behaviour.started = true;
                 Send(behaviour, "Start");
             }
-            foreach (var behaviour in live.SelectMany(Behaviours).ToList())
+            foreach (var behaviour in live)
                 if (behaviour.started && behaviour.gameObject.activeInHierarchy)
                     Send(behaviour, "Update");
             foreach (var routine in routines.ToList())
@@ -124,7 +126,7 @@ namespace UnityEngine
                 foreach (var target in objects.Where(o => o.activeInHierarchy && o.GetComponent<GUITexture>() is GUITexture t && t.HitTest(mousePosition)).ToList())
                     Send(target, "OnMouseDown");
             Physics();
-            foreach (var gone in doomed.ToList())
+            foreach (var gone in doomed)
                 objects.RemoveAll(o => IsWithin(o, gone));
             doomed.Clear();
             routines.RemoveAll(r => !objects.Contains(r.owner.gameObject));
