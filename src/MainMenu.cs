@@ -230,6 +230,8 @@ public class MainMenu : MonoBehaviour {
 				}
 				
 				
+				// The level buttons below only answer while the level select is shown.
+				if(!levelSelect) continue;
 				// Level 1 has no rating condition, so it can always be chosen.
 				if (touch.phase == TouchPhase.Ended){
 					if(levelFirst.HitTest(touch.position)){

@@ -72,12 +72,12 @@ public class MovingWeb : MonoBehaviour
         {
             if (gearShift == 1 && tankSpeed > 0)
             {
-                tankSpeed -= 0.05F;
+                tankSpeed = Math.Max(0, tankSpeed - 0.05F);
             }
 
             if (gearShift == 2 && tankSpeed < 0)
             {
-                tankSpeed += 0.05F;
+                tankSpeed = Math.Min(0, tankSpeed + 0.05F);
             }
         }
     }
@@ -137,17 +137,19 @@ public class MovingWeb : MonoBehaviour
             else
             {
                 isPressed = false;
+                // With no throttle held, the gear follows the way the vehicle is moving.
+                gearShift = tankSpeed < 0 ? 2 : 1;
             }
 
-            // The brake removes 0.1 per frame toward zero. With no throttle held, coasting adds
-            // another 0.05, for 0.15 in total.
+            // The brake removes 0.1 per frame toward zero and stops there. With no throttle held,
+            // coasting adds another 0.05, for 0.15 in total.
             if (Input.GetKey(KeyCode.Space))
             {
                 if (gearShift == 1)
                 {
                     if (tankSpeed > 0)
                     {
-                        tankSpeed -= 0.1F;
+                        tankSpeed = Math.Max(0, tankSpeed - 0.1F);
                     }
                 }
 
@@ -155,7 +157,7 @@ public class MovingWeb : MonoBehaviour
                 {
                     if (tankSpeed < 0)
                     {
-                        tankSpeed += 0.1F;
+                        tankSpeed = Math.Min(0, tankSpeed + 0.1F);
                     }
                 }
             }

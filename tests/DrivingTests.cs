@@ -107,6 +107,8 @@ public class DrivingTests
         Assert.True(tank.tankSpeed < 0.5f);
         Play.Run("key UpArrow 0.2");
         Assert.True(tank.tankSpeed > 1);
+        Play.Run("key S 0.1", "wait 2");
+        Assert.Equal(0, tank.tankSpeed);
         Play.Run("key S 1");
         Assert.Equal(2, tank.gearShift);
         Assert.True(tank.tankSpeed < 0);

@@ -40,10 +40,10 @@ public class MenuTests
     }
 
     [Fact]
-    public void AnUnlockedLevelLoadsByTouchAndByMouseAndALockedOneIgnoresTheTap()
+    public void AnUnlockedLevelLoadsByTouchAndByMouseAndALockedOrHiddenOneIgnoresTheTap()
     {
         Play.Start(0, ("TimeRating1", 45f));
-        Play.Run("tap playButton", "wait 0.2", "tap levelThird");
+        Play.Run("tap levelFirst", "tap playButton", "wait 0.2", "tap levelThird");
         Assert.Equal(0, Application.loadedLevel);
         Play.Run("tap levelSecond");
         Assert.Equal("Level2", PlayerPrefs.GetString("LoadingLevel"));
