@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using System.Net.Mime;
-using Random = UnityEngine.Random;
 
 /// <summary>
 /// Drives the touch menus for pause, win and fail. The menus are shown or hidden from the static

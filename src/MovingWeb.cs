@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Random = UnityEngine.Random;
 
 /// <summary>
 /// Drives the player vehicle from keyboard input. It runs the countdown, the camera choice and the

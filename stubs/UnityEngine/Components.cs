@@ -114,9 +114,4 @@ namespace UnityEngine
 
         public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
     }
-
-    /// <summary>Empty: the scripts only name it, to keep System.Random out of the way.</summary>
-    public static class Random
-    {
-    }
 }
