@@ -9,8 +9,7 @@ public class Exp : MonoBehaviour {
 				MovingPhone.fail = true;
 				MovingPhone.win = false;
 				MovingPhone.areMoving = false;
-				GameObject exp2;
-				exp2 = Instantiate (exp, transform.position, Quaternion.identity)as GameObject;
+				Instantiate (exp, transform.position, Quaternion.identity);
 
 				Destroy (gameObject);
 				

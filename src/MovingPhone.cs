@@ -570,16 +570,10 @@ public class MovingPhone : MonoBehaviour {
 		}
 		if (col.gameObject.tag == "cone"){
 
-			
-			bool reduced=false;
-			if(!reduced){
-			reduced=true;
 			// Each cone costs 3 seconds and is then destroyed. If the time drops below zero, Timer
 			// fails the round.
 			time-=3f;
-			}	
 			Destroy (col.gameObject);
-			reduced=false;
 		}
 
 	}
