@@ -95,8 +95,7 @@ public class MovingPhone : MonoBehaviour {
 		Engine ();
 		MenuGUI	();
 		Pause ();
-		Timer (
-			);
+		Timer ();
 
 		GetTime ();
 		transform.Translate (Vector3.forward * tankSpeed * Time.deltaTime);
@@ -486,9 +485,7 @@ public class MovingPhone : MonoBehaviour {
 	IEnumerator gearWait () {
 		yield return new WaitForSeconds(1);
 		canGear = true;
-		StopCoroutine(
-
-		"gearWait");
+		StopCoroutine("gearWait");
 	}
 	/// <summary>
 	/// This runs every frame once the round has stopped. If win and fail were both true, fail runs
@@ -496,22 +493,22 @@ public class MovingPhone : MonoBehaviour {
 	/// </summary>
 	void MenuGUI () {
 		if (areMoving == false) {
-			Vector3 close2 = new Vector3 (1, 1, 1);
-			Vector3 open2 = new Vector3 (0, 0, 0);
+			Vector3 closeOffset = new Vector3 (1, 1, 1);
+			Vector3 openOffset = new Vector3 (0, 0, 0);
 			tankSpeed = 0;
 
 			if(win){
 				winGUI.SetActive(true);
 				failGUI.SetActive(false);
-				winGUI.transform.position += open2;
-				failGUI.transform.position += close2;
+				winGUI.transform.position += openOffset;
+				failGUI.transform.position += closeOffset;
 		}
 
 			if(fail){
 				winGUI.SetActive(false);
 			failGUI.SetActive(true);
-				winGUI.transform.position += close2;
-				failGUI.transform.position += open2;
+				winGUI.transform.position += closeOffset;
+				failGUI.transform.position += openOffset;
 
 	}
 

@@ -192,8 +192,8 @@ public class MovingWeb : MonoBehaviour
 
         if (areMoving == false)
         {
-            Vector3 veryBig = new Vector3(1, 1, 1);
-            Vector3 veryNothing = new Vector3(0, 0, 0);
+            Vector3 closeOffset = new Vector3(1, 1, 1);
+            Vector3 openOffset = new Vector3(0, 0, 0);
 
             // Speed is zeroed every frame after the end, so leftover speed cannot keep moving the
             // vehicle behind the end screen.
@@ -203,16 +203,16 @@ public class MovingWeb : MonoBehaviour
             {
                 winGUI.active = true;
                 failGUI.active = false;
-                winGUI.transform.position = winGUI.transform.position + veryNothing;
-                failGUI.transform.position = failGUI.transform.position + veryBig;
+                winGUI.transform.position = winGUI.transform.position + openOffset;
+                failGUI.transform.position = failGUI.transform.position + closeOffset;
             }
 
             if (fail == true)
             {
                 winGUI.active = false;
                 failGUI.active = true;
-                winGUI.transform.position = winGUI.transform.position + veryBig;
-                failGUI.transform.position = failGUI.transform.position + veryNothing;
+                winGUI.transform.position = winGUI.transform.position + closeOffset;
+                failGUI.transform.position = failGUI.transform.position + openOffset;
             }
         }
     }
