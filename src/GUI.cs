@@ -36,8 +36,8 @@ public class GUI : MonoBehaviour
         // Next. Level1 needs a stored rating above 40.
         if (Application.loadedLevelName == "Level1")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating1");
-            if (ifOk > 40)
+            float rating = PlayerPrefs.GetFloat("TimeRating1");
+            if (rating > 40)
             {
                 HaveNext = true;
             }
@@ -47,8 +47,8 @@ public class GUI : MonoBehaviour
         {
             // Level2 needs more than 80 for Next to appear. Levels 3 to 20 below all need more
             // than 100.
-            float ifOk = PlayerPrefs.GetFloat("TimeRating2");
-            if (ifOk > 80)
+            float rating = PlayerPrefs.GetFloat("TimeRating2");
+            if (rating > 80)
             {
                 HaveNext = true;
             }
@@ -56,8 +56,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level3")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating3");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating3");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -65,8 +65,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level4")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating4");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating4");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -74,8 +74,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level5")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating5");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating5");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -83,8 +83,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level6")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating6");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating6");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -92,8 +92,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level7")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating7");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating7");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -101,8 +101,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level8")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating8");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating8");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -110,8 +110,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level9")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating9");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating9");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -119,8 +119,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level10")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating10");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating10");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -128,8 +128,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level11")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating11");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating11");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -137,8 +137,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level12")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating12");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating12");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -146,8 +146,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level13")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating13");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating13");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -155,8 +155,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level14")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating14");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating14");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -164,8 +164,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level15")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating15");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating15");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -173,8 +173,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level16")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating16");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating16");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -182,8 +182,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level17")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating17");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating17");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -191,8 +191,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level18")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating18");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating18");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -200,8 +200,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level19")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating19");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating19");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -209,8 +209,8 @@ public class GUI : MonoBehaviour
 
         if (Application.loadedLevelName == "Level20")
         {
-            float ifOk = PlayerPrefs.GetFloat("TimeRating20");
-            if (ifOk > 100)
+            float rating = PlayerPrefs.GetFloat("TimeRating20");
+            if (rating > 100)
             {
                 HaveNext = true;
             }
@@ -231,11 +231,11 @@ public class GUI : MonoBehaviour
 
             // Each touch is checked against every pause button, so one touch that overlaps two
             // buttons can trigger both.
-            foreach (Touch touchResume in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
                 // Ended acts and Began only enlarges the button. Together they give press
                 // feedback: 0.43 by 0.17 while held, and back to 0.42 by 0.16 on release.
-                if (touchResume.phase == TouchPhase.Ended && resume.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Ended && resume.HitTest(touch.position))
                 {
                     resume.transform.localScale = new Vector3(0.42f, 0.16f, 0f);
                     audio.Play();
@@ -243,12 +243,12 @@ public class GUI : MonoBehaviour
                     MovingPhone.pauseNumbers = 1;
                 }
 
-                if (touchResume.phase == TouchPhase.Began && resume.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Began && resume.HitTest(touch.position))
                 {
                     resume.transform.localScale = new Vector3(0.43f, 0.17f, 0f);
                 }
 
-                if (touchResume.phase == TouchPhase.Ended && pauseRetry.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Ended && pauseRetry.HitTest(touch.position))
                 {
                     pauseRetry.transform.localScale = new Vector3(0.42f, 0.16f, 0f);
 
@@ -268,12 +268,12 @@ public class GUI : MonoBehaviour
                     Application.LoadLevel(22);
                 }
 
-                if (touchResume.phase == TouchPhase.Began && pauseRetry.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Began && pauseRetry.HitTest(touch.position))
                 {
                     pauseRetry.transform.localScale = new Vector3(0.43f, 0.17f, 0f);
                 }
 
-                if (touchResume.phase == TouchPhase.Ended && pauseSelect.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Ended && pauseSelect.HitTest(touch.position))
                 {
                     pauseSelect.transform.localScale = new Vector3(0.42f, 0.16f, 0f);
 
@@ -290,12 +290,12 @@ public class GUI : MonoBehaviour
                     Application.LoadLevel(0);
                 }
 
-                if (touchResume.phase == TouchPhase.Began && pauseSelect.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Began && pauseSelect.HitTest(touch.position))
                 {
                     pauseSelect.transform.localScale = new Vector3(0.43f, 0.17f, 0f);
                 }
 
-                if (touchResume.phase == TouchPhase.Ended && pauseMoreGames.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Ended && pauseMoreGames.HitTest(touch.position))
                 {
                     pauseMoreGames.transform.localScale = new Vector3(0.42f, 0.16f, 0f);
                     // This opens the store page in the platform browser and does not change any
@@ -305,7 +305,7 @@ public class GUI : MonoBehaviour
                     audio.Play();
                 }
 
-                if (touchResume.phase == TouchPhase.Began && pauseMoreGames.HitTest(touchResume.position))
+                if (touch.phase == TouchPhase.Began && pauseMoreGames.HitTest(touch.position))
                 {
                     pauseMoreGames.transform.localScale = new Vector3(0.43f, 0.17f, 0f);
                 }
@@ -347,8 +347,8 @@ public class GUI : MonoBehaviour
                             // check also passes.
                             if (Application.loadedLevelName == "Level1")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating1");
-                                if (ok >= 40)
+                                float rating = PlayerPrefs.GetFloat("TimeRating1");
+                                if (rating >= 40)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -365,8 +365,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level2")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating2");
-                                if (ok >= 60)
+                                float rating = PlayerPrefs.GetFloat("TimeRating2");
+                                if (rating >= 60)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -381,10 +381,10 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level3")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating3");
+                                float rating = PlayerPrefs.GetFloat("TimeRating3");
                                 // From Level3 on, the Next check and the unlock check use the same
                                 // value of 100. The only difference is > against >=.
-                                if (ok >= 100)
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -399,8 +399,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level4")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating4");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating4");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -415,8 +415,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level5")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating5");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating5");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -431,8 +431,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level6")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating6");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating6");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -447,8 +447,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level7")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating7");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating7");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -463,8 +463,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level8")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating8");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating8");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -479,8 +479,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level9")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating9");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating9");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -495,8 +495,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level10")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating10");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating10");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -511,8 +511,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level11")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating11");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating11");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -527,8 +527,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level12")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating12");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating12");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -543,8 +543,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level13")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating13");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating13");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -559,8 +559,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level14")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating14");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating14");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -575,8 +575,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level15")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating15");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating15");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -591,8 +591,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level16")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating16");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating16");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -607,8 +607,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level17")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating17");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating17");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -623,8 +623,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level18")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating18");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating18");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -639,8 +639,8 @@ public class GUI : MonoBehaviour
 
                             if (Application.loadedLevelName == "Level19")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating19");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating19");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
@@ -657,8 +657,8 @@ public class GUI : MonoBehaviour
                             // LoadingLevel.
                             if (Application.loadedLevelName == "Level20")
                             {
-                                float ok = PlayerPrefs.GetFloat("TimeRating20");
-                                if (ok >= 100)
+                                float rating = PlayerPrefs.GetFloat("TimeRating20");
+                                if (rating >= 100)
                                 {
                                     MovingPhone.wheels = 0;
 
