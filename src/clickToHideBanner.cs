@@ -5,16 +5,16 @@ using UnityEngine;
 /// </summary>
 public class clickToHideBanner : MonoBehaviour {
 
-	private AdmobVNTIS x;
+	private AdmobVNTIS banner;
 	
 	// Use this for initialization
 	void  Start (){
 		// The scene needs an active object named AdmobVNTISObject, because Find ignores inactive
 		// objects.
-		x = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
+		banner = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
 	}
 	
 	 void  OnMouseDown (){
-		x.hideBanner ();
+		banner.hideBanner ();
 	}
 }

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class clickToShowBanner : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS banner;
 	
 	// Use this for initialization
 	void  Start (){
-		x = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
+		banner = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
 	}
 	
 	 void  OnMouseDown (){
-		x.showBanner ();
+		banner.showBanner ();
 		// This needs a GUIText on the same object. It shows 30% of the screen width and height, so
 		// a 960x540 screen reads 288 162.
 		guiText.text = ((0.3*Screen.width) +" "+(0.3*Screen.height));

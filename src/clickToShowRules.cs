@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class clickToShowRules : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS banner;
 	
 	// Use this for initialization
 	void  Start () {
-		x = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
+		banner = (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");		
 	}
 	
 	 void  OnMouseDown (){
@@ -14,6 +14,6 @@ public class clickToShowRules : MonoBehaviour {
 			rules[0]=AdmobVNTIS.Rules.ALIGN_PARENT_LEFT;
 			rules[1]=AdmobVNTIS.Rules.CENTER_VERTICAL;
 		// The count passed here, 2, matches the rules array length, so update both together.
-		x.setRules (rules,2);
+		banner.setRules (rules,2);
 	}
 }

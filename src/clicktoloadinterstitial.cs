@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class clicktoloadinterstitial : MonoBehaviour {
 	
-	private AdmobVNTIS_Interstitial x;
+	private AdmobVNTIS_Interstitial interstitial;
 	
-	private string nextLevl;
+	private string nextLevel;
 	// Use this for initialization
 	void  Start () {
-		nextLevl = PlayerPrefs.GetString ("LoadingLevel");
+		nextLevel = PlayerPrefs.GetString ("LoadingLevel");
 		// Only these eight upcoming levels get an interstitial. For any other level the ad object
 		// is never looked up.
-		if(nextLevl == "Level1" || nextLevl =="Level3" || nextLevl == "Level6" || nextLevl == "Level9" || nextLevl == "Level12" || nextLevl == "Level15"|| nextLevl == "Level18" || nextLevl == "Level20"){
-		x = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");		
-		x.showInterstitial ();
+		if(nextLevel == "Level1" || nextLevel =="Level3" || nextLevel == "Level6" || nextLevel == "Level9" || nextLevel == "Level12" || nextLevel == "Level15"|| nextLevel == "Level18" || nextLevel == "Level20"){
+		interstitial = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");		
+		interstitial.showInterstitial ();
 		}
 	}
 }
