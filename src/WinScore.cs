@@ -107,9 +107,8 @@ public class WinScore : MonoBehaviour {
     //Updates the timer and the rating as well.
     void Update()
     {
-        // The "0" format rounds to a whole number, so 12.6 shows as 13. The empty string prefix
-        // adds no characters.
-        timer.text = "" + MovingPhone.time.ToString("0");
+        // The "0" format rounds to a whole number, so 12.6 shows as 13.
+        timer.text = MovingPhone.time.ToString("0");
         // Each scene name needs its own block, so a new level needs a new block here plus four new
         // texture fields.
         if (Application.loadedLevelName == "Level1")
